@@ -46,6 +46,7 @@ namespace GeneratorZD
         String,
         Int,
         Decimal,
-        Image
+        Image,
+        Money
     }
 }

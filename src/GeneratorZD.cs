@@ -509,8 +509,8 @@ namespace GeneratorZD
 						case 1:
 							jednMiaryNaZK = JednMiary.Sprzedazy;
 							break;
-						case 2:
-							jednMiaryNaZK = JednMiary.Prosta;
+						case 0:
+							jednMiaryNaZK = JednMiary.Podstawowa;
 							break;
 						default:
 							jednMiaryNaZK = JednMiary.Zakupu;

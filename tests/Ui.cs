@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace GeneratorZD.Tests
+{
+    /// <summary>Runs forms on a UI thread and answers the dialogs that the code under test opens.</summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException("UI thread did not finish");
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, All).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(name, All).Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        public static void Show(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>Once a form of type T is shown (a modal dialog among them), hands it to the action.</summary>
+        public static void When<T>(Action<T> action) where T : Form
+        {
+            When(f => f is T, f => action((T)f));
+        }
+
+        /// <summary>Answers the next message box by its button's text ("OK", "Yes", "No"); keeps its text in Messages.</summary>
+        public static void AnswerMessageBox(string button)
+        {
+            When(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                Messages.Add(f.GetType().GetField("msgbox_text", All)?.GetValue(f) as string ?? f.Text);
+                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+            });
+        }
+
+        public static readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+
+        static void When(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
+        }
+    }
+}

@@ -58,13 +58,13 @@ namespace GeneratorZD.Tests
         /// <summary>Once a form of type T is shown (a modal dialog among them), hands it to the action.</summary>
         public static void When<T>(Action<T> action) where T : Form
         {
-            When(f => f is T, f => action((T)f));
+            When(f => f is T, 1, f => action((T)f));
         }
 
         /// <summary>Answers the next message box by its button's text ("OK", "Yes", "No"); keeps its text in Messages.</summary>
-        public static void AnswerMessageBox(string button)
+        public static void AnswerMessageBox(string button, int times = 1)
         {
-            When(f => f.GetType().Name == "MessageBoxForm", f =>
+            When(f => f.GetType().Name == "MessageBoxForm", times, f =>
             {
                 Messages.Add(f.GetType().GetField("msgbox_text", All)?.GetValue(f) as string ?? f.Text);
                 f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
@@ -73,16 +73,21 @@ namespace GeneratorZD.Tests
 
         public static readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
 
-        static void When(Func<Form, bool> match, Action<Form> action)
+        static void When(Func<Form, bool> match, int times, Action<Form> action)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var handled = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !handled.Contains(f) && match(f));
                 if (form == null)
                     return;
-                timer.Stop();
-                timer.Dispose();
+                handled.Add(form);
+                if (--times == 0)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
                 action(form);
             };
             timer.Start();

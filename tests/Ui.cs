@@ -26,7 +26,7 @@ namespace GeneratorZD.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(2)))
+            if (!thread.Join(TimeSpan.FromSeconds(60)))
                 throw new TimeoutException("UI thread did not finish");
             if (error != null)
                 throw new Exception(error.Message, error);

@@ -115,6 +115,16 @@ namespace SqlServerStub
                             return null;
                         return type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(bytes) : Encoding.GetEncoding(1250).GetString(bytes);
                     }
+                case 0x63: // NTEXT
+                case 0x22: // IMAGE
+                    {
+                        Skip(type == 0x63 ? 9 : 4);
+                        int length = BitConverter.ToInt32(Bytes(4), 0);
+                        if (length < 0)
+                            return null;
+                        byte[] bytes = Bytes(length);
+                        return type == 0x63 ? (object)Encoding.Unicode.GetString(bytes) : bytes;
+                    }
                 case 0xA5: // VARBINARY
                 case 0xAD: // BINARY
                     {

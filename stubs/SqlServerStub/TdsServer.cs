@@ -351,7 +351,7 @@ namespace SqlServerStub
                 for (int i = 0; i < statements.Count; i++)
                     ExecuteStatement(statements[i], parameters, reply, i < statements.Count - 1);
             }
-            catch (Exception ex) when (ex is SqliteException || ex is SqlError || ex is FormatException)
+            catch (Exception ex)
             {
                 string text = ex is SqliteException ? ex.Message.Replace("SQLite error", "").Trim() : ex.Message;
                 reply.Error(ex is SqlError ? ((SqlError)ex).Number : 50000, 16, text);

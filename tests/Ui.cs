@@ -45,7 +45,8 @@ namespace GeneratorZD.Tests
             }
             catch (TargetInvocationException ex)
             {
-                throw ex.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
             }
         }
 
@@ -77,10 +78,12 @@ namespace GeneratorZD.Tests
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             var handled = new System.Collections.Generic.HashSet<Form>();
+            var seen = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !handled.Contains(f) && match(f));
-                if (form == null)
+                // A dialog is answered on a later tick than the one that first sees it, once its own loop runs.
+                if (form == null || seen.Add(form))
                     return;
                 handled.Add(form);
                 if (--times == 0)

@@ -99,6 +99,13 @@ namespace Sirius
             base.OnMouseDown(e);
         }
 
+        protected override void OnEnter(EventArgs e)
+        {
+            // Mono's DataGrid starts editing the current cell on enter, which fails with no rows.
+            if (Count > 0)
+                base.OnEnter(e);
+        }
+
         protected override void OnHandleDestroyed(EventArgs e)
         {
             if (!string.IsNullOrEmpty(RegisterPrefsPath) && TableStyles.Count > 0)
@@ -125,7 +132,8 @@ namespace Sirius
 
         protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
         {
-            return ((DataRowView)source.List[rowNum])[ListNumber];
+            // The grid asks for its empty new row too.
+            return rowNum < source.Count ? ((DataRowView)source.List[rowNum])[ListNumber] : string.Empty;
         }
     }
 

@@ -19,6 +19,9 @@ namespace GeneratorZD {
         private ToolStripMenuItem mnMiesiac;
         private ToolStripMenuItem mnOkres;
         private ToolStripMenuItem mnTypDok;
+        private ToolStripMenuItem mnZamowienia;
+        private ToolStripMenuItem mnGeneruj;
+        private ToolStripButton tcmdGeneruj;
         private ToolStrip toolStrip1;
         private ToolStripButton tcmdRefresh;
         private ToolStripButton tcmdFilter;
@@ -54,6 +57,9 @@ namespace GeneratorZD {
             mnMiesiac = new ToolStripMenuItem();
             mnOkres = new ToolStripMenuItem();
             mnTypDok = new ToolStripMenuItem();
+            mnZamowienia = new ToolStripMenuItem();
+            mnGeneruj = new ToolStripMenuItem();
+            tcmdGeneruj = new ToolStripButton();
             toolStrip1 = new ToolStrip();
             tcmdRefresh = new ToolStripButton();
             tcmdFilter = new ToolStripButton();
@@ -75,7 +81,8 @@ namespace GeneratorZD {
             // 
             menuStrip1.Items.AddRange(new ToolStripItem[] {
             mnLista,
-            mnOkresy});
+            mnOkresy,
+            mnZamowienia});
             menuStrip1.Location = new Point(0, 0);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Size = new Size(900, 24);
@@ -150,12 +157,27 @@ namespace GeneratorZD {
             mnTypDok.Text = "&Typy dokumentów...";
             mnTypDok.Click += new EventHandler(MnTypDokClick);
             // 
+            // mnZamowienia
+            // 
+            mnZamowienia.DropDownItems.AddRange(new ToolStripItem[] {
+            mnGeneruj});
+            mnZamowienia.Name = "mnZamowienia";
+            mnZamowienia.Text = "&Zamówienia";
+            // 
+            // mnGeneruj
+            // 
+            mnGeneruj.Name = "mnGeneruj";
+            mnGeneruj.ShortcutKeys = ((Keys)((Keys.Control | Keys.G)));
+            mnGeneruj.Text = "&Generuj zamówienia...";
+            mnGeneruj.Click += new EventHandler(MnGenerujClick);
+            // 
             // toolStrip1
             // 
             toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
             toolStrip1.Items.AddRange(new ToolStripItem[] {
             tcmdRefresh,
             tcmdFilter,
+            tcmdGeneruj,
             toolStripSeparator1,
             tlblRegula,
             cmbRegula});
@@ -179,6 +201,14 @@ namespace GeneratorZD {
             tcmdFilter.Text = "Filtr";
             tcmdFilter.ToolTipText = "Filtrowanie listy";
             tcmdFilter.Click += new EventHandler(MnFilterClick);
+            // 
+            // tcmdGeneruj
+            // 
+            tcmdGeneruj.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            tcmdGeneruj.Name = "tcmdGeneruj";
+            tcmdGeneruj.Text = "Generuj zamówienia";
+            tcmdGeneruj.ToolTipText = "Utworzenie zamówień z ilości do zamówienia";
+            tcmdGeneruj.Click += new EventHandler(MnGenerujClick);
             // 
             // toolStripSeparator1
             // 

@@ -229,7 +229,7 @@ namespace GeneratorZD
             command.Parameters.AddWithValue("@TypTowaru", _parametry.TypTowaru);
 
             var sql = new StringBuilder();
-            sql.Append("SELECT t.tw_Id, t.tw_IdGrupa,");
+            sql.Append("SELECT t.tw_Id, t.tw_IdGrupa, t.tw_IdPodstDostawca, t.tw_JednMiarySprz, t.tw_JednMiaryZak,");
             sql.Append(" CASE t.tw_Rodzaj WHEN 1 THEN 'T' WHEN 2 THEN 'U' WHEN 4 THEN 'O' WHEN 8 THEN 'K' ELSE '' END AS w_rodzaj,");
             sql.Append(" t.tw_Symbol AS w_symbol, t.tw_Nazwa AS w_nazwa, t.tw_Uwagi AS w_uwagi, ISNULL(g.grt_Nazwa, '') AS w_grupa,");
             sql.Append(" t.tw_PKWiU AS w_pkwiu, ISNULL(v.vat_Symbol, '') AS w_stawkavat, t.tw_JednMiary AS w_jm, ISNULL(k.kh_Symbol, '') AS w_podstdostawca,");
@@ -503,6 +503,96 @@ namespace GeneratorZD
                 row["w_ilosc"] = (decimal)f.Ilosc;
                 _ilosci[Convert.ToInt32(row["tw_Id"])] = (decimal)f.Ilosc;
             }
+        }
+
+        #endregion
+
+        #region Zamówienia
+
+        /// <summary>
+        /// Makes supplier orders (ZD, one a basic supplier) or one customer order (ZK) from the rows'
+        /// quantities, through the host's automation.
+        /// </summary>
+        private void MnGenerujClick(object sender, EventArgs e)
+        {
+            var rows = _view == null ? new List<DataRow>() : _view.Cast<DataRowView>().Select(x => x.Row).Where(x => Convert.ToDecimal(x["w_ilosc"]) > 0).ToList();
+            if (rows.Count == 0)
+            {
+                MessageBox.Show(this, "Żadna pozycja listy nie ma ilości do zamówienia.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            bool isZK;
+            using (var f = new frmWybor())
+            {
+                if (f.ShowDialog(this) != DialogResult.OK)
+                    return;
+                isZK = f.IsZK;
+            }
+
+            var settings = new ConnectionsSettings();
+            settings.Read();
+            InsERT.Subiekt gt = settings.RunSGTSfera();
+            if (gt == null)
+            {
+                MessageBox.Show(this, "Nie udało się uruchomić Subiekta GT (Sfery). Sprawdź ustawienia połączenia.", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            int count = 0;
+            var pominiete = new List<string>();
+            try
+            {
+                if (isZK)
+                {
+                    InsERT.SuDokument dok = gt.SuDokumentyManager.DodajZK();
+                    if (_parametry.KontrahentZK)
+                        dok.KontrahentId = _parametry.KontrahentId;
+                    if (_parametry.IdKategoriiZK != 0)
+                        dok.KategoriaId = _parametry.IdKategoriiZK;
+                    if (_parametry.IdFlagiZK != 0)
+                        dok.FlagaId = _parametry.IdFlagiZK;
+                    string jm = _parametry.JednMiaryNaZK == JednMiary.Sprzedazy ? "tw_JednMiarySprz" : _parametry.JednMiaryNaZK == JednMiary.Zakupu ? "tw_JednMiaryZak" : "w_jm";
+                    SaveDocument(dok, rows, jm);
+                    count++;
+                }
+                else
+                {
+                    pominiete.AddRange(rows.Where(x => x.IsNull("tw_IdPodstDostawca")).Select(x => x["w_symbol"].ToString()));
+                    foreach (var dostawca in rows.Where(x => !x.IsNull("tw_IdPodstDostawca")).GroupBy(x => Convert.ToInt32(x["tw_IdPodstDostawca"])))
+                    {
+                        InsERT.SuDokument dok = gt.SuDokumentyManager.DodajZD();
+                        dok.KontrahentId = dostawca.Key;
+                        SaveDocument(dok, dostawca, null);
+                        count++;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                DataInterface.WriteToLog(string.Format("Błąd tworzenia zamówień - {0}", ex.Message));
+                MessageBox.Show(this, "Błąd tworzenia zamówień:\n" + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                gt.Zakoncz();
+            }
+            string message = string.Format("Utworzono dokumentów: {0}.", count);
+            if (pominiete.Count > 0)
+                message += "\nPominięto towary bez podstawowego dostawcy: " + string.Join(", ", pominiete);
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void SaveDocument(InsERT.SuDokument dok, IEnumerable<DataRow> rows, string jm)
+        {
+            dok.LiczonyOdCenBrutto = _parametry.TypCeny == PriceType.Brutto;
+            foreach (var row in rows)
+            {
+                InsERT.SuPozycja pozycja = dok.Pozycje.Dodaj(Convert.ToInt32(row["tw_Id"]));
+                pozycja.IloscJm = Convert.ToDecimal(row["w_ilosc"]);
+                if (jm != null)
+                    pozycja.Jm = row[jm].ToString();
+            }
+            dok.Zapisz();
+            dok.Zamknij();
         }
 
         #endregion

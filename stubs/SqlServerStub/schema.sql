@@ -70,6 +70,8 @@ CREATE TABLE tw__Towar (
     tw_Opis NVARCHAR(255) NOT NULL DEFAULT '',
     tw_PKWiU NVARCHAR(20) NOT NULL DEFAULT '',
     tw_JednMiary NVARCHAR(10) NOT NULL DEFAULT 'szt.',
+    tw_JednMiarySprz NVARCHAR(10) NOT NULL DEFAULT 'szt.',
+    tw_JednMiaryZak NVARCHAR(10) NOT NULL DEFAULT 'szt.',
     tw_IdGrupa INT NULL,
     tw_IdVatSp INT NULL,
     tw_IdPodstDostawca INT NULL,

@@ -13,6 +13,8 @@ namespace GeneratorZD {
         private ToolStripMenuItem mnRefresh;
         private ToolStripMenuItem mnFilter;
         private ToolStripMenuItem mnRegulyF;
+        private ToolStripMenuItem mnParametry;
+        private ToolStripMenuItem mnEksport;
         private ToolStripSeparator mnSep1;
         private ToolStripMenuItem mnClose;
         private ToolStripMenuItem mnOkresy;
@@ -51,6 +53,8 @@ namespace GeneratorZD {
             mnRefresh = new ToolStripMenuItem();
             mnFilter = new ToolStripMenuItem();
             mnRegulyF = new ToolStripMenuItem();
+            mnParametry = new ToolStripMenuItem();
+            mnEksport = new ToolStripMenuItem();
             mnSep1 = new ToolStripSeparator();
             mnClose = new ToolStripMenuItem();
             mnOkresy = new ToolStripMenuItem();
@@ -94,6 +98,8 @@ namespace GeneratorZD {
             mnRefresh,
             mnFilter,
             mnRegulyF,
+            mnParametry,
+            mnEksport,
             mnSep1,
             mnClose});
             mnLista.Name = "mnLista";
@@ -118,6 +124,17 @@ namespace GeneratorZD {
             mnRegulyF.Name = "mnRegulyF";
             mnRegulyF.Text = "&Reguły filtrujące...";
             mnRegulyF.Click += new EventHandler(MnRegulyFClick);
+            // 
+            // mnParametry
+            // 
+            mnParametry.Name = "mnParametry";
+            mnParametry.Text = "&Parametry...";
+            mnParametry.Click += new EventHandler(MnParametryClick);
+            // 
+            // mnEksport
+            // 
+            mnEksport.Name = "mnEksport";
+            mnEksport.Text = "&Eksport";
             // 
             // mnSep1
             // 

@@ -80,6 +80,11 @@ namespace GeneratorZD
                 {
                     var settings = new ConnectionsSettings();
                     settings.Read();
+                    if ((!ConnectionsSettings.FileExists() || !settings.ConnectionTestSGT()) && !EditSettings(settings))
+                    {
+                        BeginInvoke(new Action(Close));
+                        return;
+                    }
                     _connectionString = settings.GetConnectionStringSGT();
                 }
                 _connection = new SqlConnection(_connectionString);
@@ -93,8 +98,16 @@ namespace GeneratorZD
                 return;
             }
             LoadRules();
+            BuildExportMenu();
             FormatGrid();
             ReadList();
+        }
+
+        /// <summary>The connection settings dialog; false when the user cancels it.</summary>
+        private bool EditSettings(ConnectionsSettings settings)
+        {
+            using (var f = new frmPolaczenie(settings))
+                return f.ShowDialog(this) == DialogResult.OK;
         }
 
         private void FrmMainFormClosed(object sender, FormClosedEventArgs e)
@@ -507,6 +520,88 @@ namespace GeneratorZD
 
         #endregion
 
+        #region Parametry i eksport
+
+        private void MnParametryClick(object sender, EventArgs e)
+        {
+            if (!Connected)
+                return;
+            using (var f = new frmParametry(_connection, _parametry))
+            {
+                if (f.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            _parametry = new ProgramParameters();
+            _parametry.Read(_connection);
+            BuildExportMenu();
+            FormatGrid();
+            FillList();
+        }
+
+        /// <summary>The export definitions, offered by name.</summary>
+        private void BuildExportMenu()
+        {
+            mnEksport.DropDownItems.Clear();
+            foreach (var definition in _parametry.ExportDefinitions)
+                mnEksport.DropDownItems.Add(new ToolStripMenuItem(definition.Name, null, MnEksportItemClick) { Tag = definition });
+            mnEksport.Enabled = mnEksport.DropDownItems.Count > 0;
+        }
+
+        private void MnEksportItemClick(object sender, EventArgs e)
+        {
+            var definition = (ExportDefinition)((ToolStripItem)sender).Tag;
+            bool xlsx = definition.ExportType == ExportTypeEnum.XLSX;
+            using (var dialog = new SaveFileDialog { FileName = definition.Name, Filter = xlsx ? "Skoroszyt Excel (*.xlsx)|*.xlsx" : "Plik CSV (*.csv)|*.csv" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    Export(definition, dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    DataInterface.WriteToLog(string.Format("Błąd eksportu - {0}", ex.Message));
+                    MessageBox.Show(this, "Błąd eksportu:\n" + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the list's rows with the definition's columns in its order (the picture left out),
+        /// headed by the columns' titles when VisibleHeaders.
+        /// </summary>
+        private void Export(ExportDefinition definition, string fileName)
+        {
+            var columns = definition.Columns.Where(x => x.Type != ColumnType.Image && _view.Table.Columns.Contains(x.DbName)).ToList();
+            var rows = new List<object[]>();
+            if (definition.VisibleHeaders)
+                rows.Add(columns.Select(x => (object)x.Title).ToArray());
+            rows.AddRange(_view.Cast<DataRowView>().Select(row => columns.Select(x => row[x.DbName]).ToArray()));
+            Func<object, bool> isNumber = v => v is decimal || v is double || v is float || v is int || v is long || v is short;
+            if (definition.ExportType == ExportTypeEnum.XLSX)
+            {
+                using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                {
+                    var sheet = workbook.Worksheets.Add("Lista");
+                    for (int r = 0; r < rows.Count; r++)
+                        for (int c = 0; c < columns.Count; c++)
+                        {
+                            object v = rows[r][c];
+                            if (isNumber(v))
+                                sheet.Cell(r + 1, c + 1).Value = Convert.ToDouble(v);
+                            else
+                                sheet.Cell(r + 1, c + 1).Value = v is DBNull ? string.Empty : v.ToString();
+                        }
+                    workbook.SaveAs(fileName);
+                }
+            }
+            else
+                System.IO.File.WriteAllLines(fileName, rows.Select(row => string.Join(",", row.Select(v => isNumber(v) ? Convert.ToDecimal(v).ToCsv() : (v is DBNull ? string.Empty : v.ToString()).ToCsv()))), Encoding.UTF8);
+        }
+
+        #endregion
+
         #region Zamówienia
 
         /// <summary>
@@ -531,6 +626,8 @@ namespace GeneratorZD
 
             var settings = new ConnectionsSettings();
             settings.Read();
+            if (string.IsNullOrEmpty(settings.LoginSGT) && !EditSettings(settings))
+                return;
             InsERT.Subiekt gt = settings.RunSGTSfera();
             if (gt == null)
             {

@@ -260,6 +260,7 @@ namespace GeneratorZD {
             dgvLista.TabIndex = 2;
             dgvLista.CellDoubleClick += new DataGridViewCellEventHandler(DgvListaCellDoubleClick);
             dgvLista.KeyDown += new KeyEventHandler(DgvListaKeyDown);
+            dgvLista.CellFormatting += new DataGridViewCellFormattingEventHandler(DgvListaCellFormatting);
             // 
             // statusStrip1
             // 

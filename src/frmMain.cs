@@ -497,6 +497,16 @@ namespace GeneratorZD
             }
         }
 
+        private void DgvListaCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            // A good without a picture shows none.
+            if (e.Value is DBNull && dgvLista.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
+        }
+
         private void DgvListaCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)

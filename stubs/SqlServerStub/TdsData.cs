@@ -55,7 +55,7 @@ namespace SqlServerStub
             return Encoding.Unicode.GetString(Bytes(length * 2));
         }
 
-        /// <summary>Reads TYPE_INFO then the value: null as null.</summary>
+        /// <summary>Reads TYPE_INFO then the value, for each type that SqlClient's AddWithValue sends; null as null.</summary>
         public object TypedValue()
         {
             byte type = Byte();
@@ -64,19 +64,12 @@ namespace SqlServerStub
                 case 0x26: // INTN
                 case 0x68: // BITN
                 case 0x6D: // FLTN
-                case 0x6E: // MONEYN
                 case 0x6F: // DATETIMN
                     {
                         Byte();
                         int length = Byte();
                         return length == 0 ? null : Fixed(type, Bytes(length));
                     }
-                case 0x30: return Fixed(0x26, Bytes(1));
-                case 0x34: return Fixed(0x26, Bytes(2));
-                case 0x38: return Fixed(0x26, Bytes(4));
-                case 0x7F: return Fixed(0x26, Bytes(8));
-                case 0x32: return Fixed(0x68, Bytes(1));
-                case 0x3E: return Fixed(0x6D, Bytes(8));
                 case 0x6A: // DECIMALN
                 case 0x6C: // NUMERICN
                     {
@@ -90,43 +83,20 @@ namespace SqlServerStub
                         byte[] magnitude = Bytes(length - 1).Concat(new byte[16]).Take(12).ToArray();
                         return new decimal(BitConverter.ToInt32(magnitude, 0), BitConverter.ToInt32(magnitude, 4), BitConverter.ToInt32(magnitude, 8), !positive, (byte)scale);
                     }
-                case 0x2A: // DATETIME2N
-                    {
-                        int scale = Byte();
-                        int length = Byte();
-                        if (length == 0)
-                            return null;
-                        byte[] bytes = Bytes(length);
-                        long time = 0;
-                        for (int i = length - 4; i >= 0; i--)
-                            time = (time << 8) | bytes[i];
-                        int days = bytes[length - 3] | (bytes[length - 2] << 8) | (bytes[length - 1] << 16);
-                        return new DateTime(1, 1, 1).AddDays(days).AddTicks(time * (long)Math.Pow(10, 7 - scale));
-                    }
                 case 0xE7: // NVARCHAR
-                case 0xEF: // NCHAR
-                case 0xA7: // VARCHAR
-                case 0xAF: // CHAR
                     {
                         int max = UShort();
                         Skip(5);
                         byte[] bytes = max == 0xFFFF ? Plp() : Short();
-                        if (bytes == null)
-                            return null;
-                        return type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(bytes) : Encoding.GetEncoding(1250).GetString(bytes);
+                        return bytes == null ? null : Encoding.Unicode.GetString(bytes);
                     }
-                case 0x63: // NTEXT
-                case 0x22: // IMAGE
+                case 0x63: // NTEXT, for long statement texts
                     {
-                        Skip(type == 0x63 ? 9 : 4);
+                        Skip(9);
                         int length = BitConverter.ToInt32(Bytes(4), 0);
-                        if (length < 0)
-                            return null;
-                        byte[] bytes = Bytes(length);
-                        return type == 0x63 ? (object)Encoding.Unicode.GetString(bytes) : bytes;
+                        return length < 0 ? null : Encoding.Unicode.GetString(Bytes(length));
                     }
                 case 0xA5: // VARBINARY
-                case 0xAD: // BINARY
                     {
                         int max = UShort();
                         return max == 0xFFFF ? Plp() : Short();
@@ -170,12 +140,7 @@ namespace SqlServerStub
                     return bytes[0] != 0;
                 case 0x6D:
                     return bytes.Length == 4 ? BitConverter.ToSingle(bytes, 0) : BitConverter.ToDouble(bytes, 0);
-                case 0x6E:
-                    long money = bytes.Length == 4 ? BitConverter.ToInt32(bytes, 0) : ((long)BitConverter.ToInt32(bytes, 0) << 32) | BitConverter.ToUInt32(bytes, 4);
-                    return money / 10000m;
                 default:
-                    if (bytes.Length == 4)
-                        return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(bytes, 0)).AddMinutes(BitConverter.ToUInt16(bytes, 2));
                     return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(bytes, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(bytes, 4) * 10 / 3.0));
             }
         }
@@ -230,7 +195,7 @@ namespace SqlServerStub
 
     class TdsWriter
     {
-        private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private readonly MemoryStream _data = new MemoryStream();
 
         public int Length

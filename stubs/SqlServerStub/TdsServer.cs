@@ -65,11 +65,6 @@ namespace SqlServerStub
             }) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
         internal bool CheckLogin(string user, string password)
         {
             return user == _user && password == _password;
@@ -111,7 +106,6 @@ namespace SqlServerStub
 
     class Session
     {
-        private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private const int PacketSize = 4096;
 
         private readonly TdsServer _server;
@@ -256,7 +250,7 @@ namespace SqlServerStub
             }
             _dbName = database;
             reply.EnvChange(1, database, "master");
-            reply.EnvChangeBytes(7, Collation, new byte[0]);
+            reply.EnvChangeBytes(7, TdsWriter.Collation, new byte[0]);
             reply.EnvChange(4, "4096", "4096");
             var ack = new TdsWriter();
             ack.Byte(1);

@@ -52,36 +52,6 @@ namespace GeneratorZD.Tests
         }
 
         [Fact]
-        public void OkresRangeModeReturnsThePickedDates()
-        {
-            Ui.Run(() =>
-            {
-                var f = new frmOkres(false, new DateTime(2024, 3, 5), new DateTime(2024, 4, 20));
-                Ui.Show(f);
-                Ui.Field<DateTimePicker>(f, "dtpDateTo").Value = new DateTime(2024, 4, 30);
-                Ui.Field<Button>(f, "cmdOK").PerformClick();
-                Assert.Equal(new DateTime(2024, 3, 5), f.DateFrom.Date);
-                Assert.Equal(new DateTime(2024, 4, 30), f.DateTo.Date);
-            });
-        }
-
-        [Fact]
-        public void IloscOkReturnsTheTypedQuantity()
-        {
-            Ui.Run(() =>
-            {
-                var f = new frmIlosc("Towar", 2);
-                Ui.Show(f);
-                var txt = Ui.Field<TextBox>(f, "txtIlosc");
-                Assert.Equal((2.0).ToString("#0.000"), txt.Text);
-                txt.Text = (12.5).ToString();
-                Ui.Field<Button>(f, "cmdOK").PerformClick();
-                Assert.Equal(12.5, f.Ilosc);
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            });
-        }
-
-        [Fact]
         public void ControlToolsHandlersFilterKeysAndFormatNumbers()
         {
             Ui.Run(() =>

@@ -27,9 +27,10 @@ namespace GeneratorZD.Tests
                     p.IdKategoriiZK = 4;
                     p.IdFlagiZK = 7;
                     p.DefinicjeKolumn.First(c => c.Id == "c").Visible = true;
-                    // Swap the order of the first and the third column.
-                    p.DefinicjeKolumn.First(c => c.Id == "c").Lp = 1;
-                    p.DefinicjeKolumn.First(c => c.Id == "a").Lp = 3;
+                    // Column "c" first, the others after it.
+                    int lp = 2;
+                    foreach (var column in p.DefinicjeKolumn)
+                        column.Lp = column.Id == "c" ? 1 : lp++;
                     p.DefinicjeKolumn.First(c => c.Id == "v5").Type = ColumnType.String;
                     p.ExportDefinitions.Clear();
                     p.ExportDefinitions.Add(new ExportDefinition { Name = "Cennik", ExportType = ExportTypeEnum.XLSX, VisibleHeaders = true, Columns = new[] { "c", "b" }.Select(id => p.DefinicjeKolumn.First(c => c.Id == id)).ToList() });

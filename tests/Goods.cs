@@ -18,6 +18,8 @@ namespace GeneratorZD.Tests
             "INSERT INTO sl_GrupaTw VALUES (1, 'Narzędzia'), (2, 'Farby')",
             "INSERT INTO sl_CechaTw VALUES (1, 'Promocja'), (2, 'Nowość')",
             "INSERT INTO sl_StawkaVAT VALUES (1, '23')",
+            "INSERT INTO pw_Pole VALUES (1, -14, 'pwd_Kwota01', 'Cena katalogowa', 4)",
+            "INSERT INTO pw_Dane (pwd_Id, pwd_TypObiektu, pwd_IdObiektu, pwd_Kwota01) VALUES (1, -14, 1, 12.5)",
             "INSERT INTO kh__Kontrahent (kh_Id, kh_Symbol) VALUES (1, 'DOST-A'), (2, 'DOST-B'), (3, 'KLIENT')",
             "INSERT INTO tw__Towar (tw_Id, tw_Rodzaj, tw_Symbol, tw_Nazwa, tw_IdGrupa, tw_IdVatSp, tw_IdPodstDostawca) VALUES"
                 + " (1, 1, 'MLOT', 'Młotek', 1, 1, 1), (2, 1, 'PILA', 'Piła', 1, 1, 2), (3, 1, 'FARBA', 'Farba biała', 2, 1, 1), (4, 2, 'USL', 'Usługa malowania', NULL, 1, NULL)",

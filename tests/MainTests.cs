@@ -32,6 +32,7 @@ namespace GeneratorZD.Tests
                 Assert.Equal("ZK 1/X", Goods.List(f)[2]["w_zamklient"]);
                 Assert.Equal("Narzędzia", Goods.List(f)[1]["w_grupa"]);
                 Assert.Equal("DOST-A", Goods.List(f)[1]["w_podstdostawca"]);
+                Assert.Equal(12.5m, Goods.Value(f, "MLOT", "pwd_Kwota01"));
                 f.Close();
             });
         }

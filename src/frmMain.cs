@@ -240,6 +240,8 @@ namespace GeneratorZD
             command.Parameters.AddWithValue("@Dzis7", DateTime.Today.AddDays(-7));
             command.Parameters.AddWithValue("@Dzis14", DateTime.Today.AddDays(-14));
             command.Parameters.AddWithValue("@TypTowaru", _parametry.TypTowaru);
+            command.Parameters.AddWithValue("@TypZD", TypZD);
+            command.Parameters.AddWithValue("@TypZK", TypZK);
 
             var sql = new StringBuilder();
             sql.Append("SELECT t.tw_Id, t.tw_IdGrupa, t.tw_IdPodstDostawca, t.tw_JednMiarySprz, t.tw_JednMiaryZak,");
@@ -249,14 +251,14 @@ namespace GeneratorZD
             sql.Append(" ISNULL((SELECT SUM(st_StanMin) FROM tw_Stan WHERE st_TowId = t.tw_Id), 0) AS w_stanminimalny,");
             sql.Append(" ISNULL((SELECT SUM(st_Stan) FROM tw_Stan WHERE st_TowId = t.tw_Id), 0) AS w_stanaktualny,");
             sql.Append(" ISNULL((SELECT SUM(st_StanRez) FROM tw_Stan WHERE st_TowId = t.tw_Id), 0) AS w_rezerwa,");
-            sql.Append(" " + suma("p.ob_Ilosc", "d.dok_Typ = " + TypZD) + " AS w_zamowione,");
-            sql.Append(" ISNULL((" + string.Format(pozycje, "STRING_AGG(d.dok_NrPelny, ', ')", "d.dok_Typ = " + TypZK) + "), '') AS w_zamklient,");
+            sql.Append(" " + suma("p.ob_Ilosc", "d.dok_Typ = @TypZD") + " AS w_zamowione,");
+            sql.Append(" ISNULL((" + string.Format(pozycje, "STRING_AGG(d.dok_NrPelny, ', ')", "d.dok_Typ = @TypZK") + "), '') AS w_zamklient,");
             sql.Append(" " + suma("p.ob_WartNetto", warZakup + okres) + " AS w_kupnowartosc,");
             sql.Append(" " + suma("p.ob_WartNetto", warSprzedaz + okres) + " AS w_sprzedazwartosc,");
             sql.Append(" " + suma("p.ob_Ilosc", warZakup + okres) + " AS w_kupnoilosc,");
             sql.Append(" " + suma("p.ob_Ilosc", warSprzedaz + okres) + " AS w_sprzedazilosc,");
-            sql.Append(" " + suma("p.ob_Ilosc", "d.dok_Typ = " + TypZD + " AND d.dok_DataWyst < @Od") + " AS w_wczesniejzamowione,");
-            sql.Append(" " + suma("p.ob_Ilosc", "d.dok_Typ = " + TypZK) + " AS w_rezerwazk,");
+            sql.Append(" " + suma("p.ob_Ilosc", "d.dok_Typ = @TypZD AND d.dok_DataWyst < @Od") + " AS w_wczesniejzamowione,");
+            sql.Append(" " + suma("p.ob_Ilosc", "d.dok_Typ = @TypZK") + " AS w_rezerwazk,");
             for (int i = 1; i <= 8; i++)
                 sql.AppendFormat(" t.tw_Pole{0},", i);
             foreach (var column in _parametry.DefinicjeKolumn.Where(x => "xyz".IndexOf(x.Id[0]) >= 0))
@@ -358,9 +360,14 @@ namespace GeneratorZD
             object selected = cmbRegula.SelectedItem is ComboItem ? ((ComboItem)cmbRegula.SelectedItem).Value : null;
             cmbRegula.Items.Clear();
             cmbRegula.Items.Add(new ComboItem("(brak reguły)", 0, string.Empty));
-            DataView rules = DataInterface.GetDataView(_connection, "SELECT adr_Id, adr_Nazwa, adr_NazwaPelna FROM adr__Ewid WHERE (adr_Symbol LIKE 'GeneratorZD_RegulaF') ORDER BY adr_Nazwa");
-            foreach (DataRowView rule in rules)
-                cmbRegula.Items.Add(new ComboItem(rule["adr_Nazwa"].ToString(), rule["adr_Id"], rule["adr_NazwaPelna"].ToString()));
+            using (SqlCommand command = _connection.CreateCommand())
+            {
+                command.CommandText = "SELECT adr_Id, adr_Nazwa, adr_NazwaPelna FROM adr__Ewid WHERE adr_Symbol = @Symbol ORDER BY adr_Nazwa";
+                command.Parameters.AddWithValue("@Symbol", frmRegulyFData.RegulaSymbol);
+                using (SqlDataReader reader = command.ExecuteReader())
+                    while (reader.Read())
+                        cmbRegula.Items.Add(new ComboItem(reader.GetString(1), reader.GetInt32(0), reader.GetString(2)));
+            }
             cmbRegula.SelectedIndex = 0;
             if (selected != null)
                 DataInterface.SelectItem(cmbRegula.ComboBox, selected);

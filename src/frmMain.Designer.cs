@@ -301,6 +301,7 @@ namespace GeneratorZD {
             Text = "Generator zamówień";
             Load += new EventHandler(FrmMainLoad);
             FormClosed += new FormClosedEventHandler(FrmMainFormClosed);
+            EnabledChanged += new EventHandler(FrmMainEnabledChanged);
             menuStrip1.ResumeLayout(false);
             menuStrip1.PerformLayout();
             toolStrip1.ResumeLayout(false);

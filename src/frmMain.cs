@@ -116,6 +116,13 @@ namespace GeneratorZD
                 _connection.Dispose();
         }
 
+        private void FrmMainEnabledChanged(object sender, EventArgs e)
+        {
+            // Once a dialog closes, Mono gives the keys back to no control; the active one takes them.
+            if (Enabled && ActiveControl != null)
+                BeginInvoke(new Action(() => ActiveControl.Focus()));
+        }
+
         private bool Connected
         {
             get { return _connection != null && _connection.State == ConnectionState.Open; }

@@ -83,11 +83,17 @@ namespace GeneratorZD.Tests
                 var grid = Ui.Field<DataGridView>(f, "dgvLista");
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 Ui.When<frmIlosc>(fi => { Ui.Field<TextBox>(fi, "txtIlosc").Text = "7"; Ui.Field<Button>(fi, "cmdOK").PerformClick(); });
-                Ui.Call(f, "DgvListaKeyDown", grid, new KeyEventArgs(Keys.Enter));
+                Ui.Key(Keys.Enter);
                 Assert.Equal(7m, Goods.Value(f, "MLOT", "w_ilosc"));
 
                 Filter(f, ff => ff.txtSymbol.Text = "L");
                 Assert.Equal(7m, Goods.Value(f, "MLOT", "w_ilosc"));
+
+                // After the dialogs the list still takes Enter.
+                var symbol = ((System.Data.DataRowView)grid.CurrentRow.DataBoundItem)["w_symbol"].ToString();
+                Ui.When<frmIlosc>(fi => { Ui.Field<TextBox>(fi, "txtIlosc").Text = "2"; Ui.Field<Button>(fi, "cmdOK").PerformClick(); });
+                Ui.Key(Keys.Enter);
+                Assert.Equal(2m, Goods.Value(f, symbol, "w_ilosc"));
 
                 Ui.Call(f, "MnRefreshClick", null, null);
                 Assert.Equal(4m, Goods.Value(f, "MLOT", "w_ilosc"));

@@ -50,6 +50,24 @@ namespace GeneratorZD.Tests
             }
         }
 
+        /// <summary>
+        /// Presses a key as the windowing system hands it in: to the control that has the focus now,
+        /// through the message loop and the forms' own key processing.
+        /// </summary>
+        public static void Key(Keys key)
+        {
+            Application.DoEvents();
+            var xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var focus = (IntPtr)xplatUI.GetMethod("GetFocus", All).Invoke(null, null);
+            if (focus == IntPtr.Zero)
+                return;
+            var post = xplatUI.GetMethods(All).First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
+            var message = post.GetParameters()[1].ParameterType;
+            foreach (var m in new[] { 0x100, 0x101 })
+                post.Invoke(null, new object[] { focus, Enum.ToObject(message, m), (IntPtr)(int)key, (IntPtr)1 });
+            Application.DoEvents();
+        }
+
         public static void Show(Form form)
         {
             form.Show();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,6 +35,63 @@ namespace GeneratorZD.Tests
                     f.Close();
                 });
                 Assert.Equal(2L, System.Convert.ToInt64(Database.Scalar(connection, "SELECT COUNT(*) FROM adr__Ewid")));
+            }
+        }
+
+        [Fact]
+        public void ClickSelectsTheRuleOnlyAndEnterOrADoubleClickOpensIt()
+        {
+            using (var connection = Database.Create("RegulyKlawisze", Rules))
+            {
+                Ui.Run(() =>
+                {
+                    var f = new frmRegulyF(connection, new List<ColumnDefinition>());
+                    Ui.Show(f);
+                    var grid = Ui.Field<Sirius.GridView>(f, "myResultGrid");
+                    var opened = new List<string>();
+                    System.Action answer = () => Ui.When<frmRegulyFData>(fd => { opened.Add(Ui.Field<TextBox>(fd, "txtNazwa").Text); fd.Close(); });
+
+                    var second = grid.GetCellBounds(1, 1);
+                    Ui.Click(grid, second.X + 5, second.Y + 5);
+                    Assert.Equal(1, grid.CurrentRowIndex);
+                    Assert.DoesNotContain(grid.Controls.Cast<Control>(), c => c.Visible);
+
+                    answer();
+                    Ui.Key(Keys.Enter);
+                    // Once the rule's window closes, the list takes the keys again.
+                    answer();
+                    Ui.Key(Keys.Enter);
+                    answer();
+                    var first = grid.GetCellBounds(0, 1);
+                    Ui.Click(grid, first.X + 5, first.Y + 5, twice: true);
+                    Assert.Equal(new[] { "Zbyt mało", "Zbyt mało", "Brak w magazynie" }, opened);
+
+                    Ui.Key(Keys.Escape);
+                    Assert.False(f.Visible);
+                });
+            }
+        }
+
+        [Fact]
+        public void HeaderClickShowsTheRulesInTheNewOrderAtOnce()
+        {
+            using (var connection = Database.Create("RegulyKolejnosc", Rules))
+            {
+                Ui.Run(() =>
+                {
+                    var f = new frmRegulyF(connection, new List<ColumnDefinition>());
+                    Ui.Show(f);
+                    var grid = Ui.Field<Sirius.GridView>(f, "myResultGrid");
+                    // On the screen, wherever the registry keeps the window.
+                    f.Location = System.Drawing.Point.Empty;
+                    var shown = Ui.Screen(grid);
+
+                    var header = grid.GetCellBounds(0, 1);
+                    Ui.Click(grid, header.X + 5, header.Y - 5);
+                    Assert.Equal("Zbyt mało", grid.dataView[0]["adr_Nazwa"]);
+                    Assert.NotEqual(shown, Ui.Screen(grid));
+                    f.Close();
+                });
             }
         }
     }

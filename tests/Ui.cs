@@ -57,15 +57,46 @@ namespace GeneratorZD.Tests
         public static void Key(Keys key)
         {
             Application.DoEvents();
-            var xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-            var focus = (IntPtr)xplatUI.GetMethod("GetFocus", All).Invoke(null, null);
+            var focus = (IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetFocus", All).Invoke(null, null);
             if (focus == IntPtr.Zero)
                 return;
-            var post = xplatUI.GetMethods(All).First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
-            var message = post.GetParameters()[1].ParameterType;
-            foreach (var m in new[] { 0x100, 0x101 })
-                post.Invoke(null, new object[] { focus, Enum.ToObject(message, m), (IntPtr)(int)key, (IntPtr)1 });
+            // As the message loop does: shortcuts and dialog keys first, then the control's own handlers.
+            var down = Message.Create(focus, 0x100, (IntPtr)(int)key, (IntPtr)1);
+            if (!Control.FromHandle(focus).PreProcessMessage(ref down))
+                Post(focus, 0x100, (int)key, 1);
+            Post(focus, 0x101, (int)key, 1);
             Application.DoEvents();
+        }
+
+        /// <summary>A left click (or a double one) at a point of the control, through the message loop.</summary>
+        public static void Click(Control control, int x, int y, bool twice = false)
+        {
+            var messages = twice ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 };
+            foreach (var m in messages)
+                Post(control.Handle, m, m == 0x202 ? 0 : 1, (y << 16) | x);
+            Application.DoEvents();
+        }
+
+        /// <summary>What the screen shows in the control's place.</summary>
+        public static string Screen(Control control)
+        {
+            Application.DoEvents();
+            var area = control.RectangleToScreen(control.ClientRectangle);
+            using (var bitmap = new System.Drawing.Bitmap(area.Width, area.Height))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                    graphics.CopyFromScreen(area.Location, System.Drawing.Point.Empty, area.Size);
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                return Convert.ToBase64String(stream.ToArray());
+            }
+        }
+
+        static void Post(IntPtr handle, int message, int wParam, int lParam)
+        {
+            var xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var post = xplatUI.GetMethods(All).First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
+            post.Invoke(null, new object[] { handle, Enum.ToObject(post.GetParameters()[1].ParameterType, message), (IntPtr)wParam, (IntPtr)lParam });
         }
 
         public static void Show(Form form)

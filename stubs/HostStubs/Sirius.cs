@@ -68,6 +68,8 @@ namespace Sirius
                 if (style.HeaderText.Length != 0 && ++n == SortedColumn)
                 {
                     dataView.Sort = style.MappingName + (SortAscent ? " ASC" : " DESC");
+                    // Mono's DataGrid shows the new order only when it is painted again.
+                    Invalidate();
                     return;
                 }
             }
@@ -97,6 +99,20 @@ namespace Sirius
                 }
             }
             base.OnMouseDown(e);
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Mono's DataGrid keeps Enter and Escape for itself; here they go on to the key handlers.
+            return keyData != Keys.Enter && keyData != Keys.Escape && base.ProcessDialogKey(keyData);
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            // Once a dialog closes, Mono gives the keys back to no control; the grid that had them takes them.
+            if (Enabled && FindForm()?.ActiveControl == this)
+                BeginInvoke(new Action(() => Focus()));
         }
 
         protected override void OnEnter(EventArgs e)
@@ -135,6 +151,13 @@ namespace Sirius
             // The grid asks for its empty new row too.
             return rowNum < source.Count ? ((DataRowView)source.List[rowNum])[ListNumber] : string.Empty;
         }
+
+        protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
+        {
+            // A read-only grid selects the row only; no edit box takes its keys and clicks.
+            if (!readOnly)
+                base.Edit(source, rowNum, bounds, readOnly, displayText, cellIsVisible);
+        }
     }
 
     /// <summary>Marks the current row with an arrow.</summary>
@@ -152,6 +175,13 @@ namespace Sirius
         protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
         {
             return rowNum == _grid.CurrentRowIndex ? "►" : string.Empty;
+        }
+
+        protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
+        {
+            // A read-only grid selects the row only; no edit box takes its keys and clicks.
+            if (!readOnly)
+                base.Edit(source, rowNum, bounds, readOnly, displayText, cellIsVisible);
         }
     }
 }

@@ -10,6 +10,7 @@ namespace GeneratorZD.Tests
     static class Ui
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        static readonly Type XplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
 
         public static void Run(Action body)
         {
@@ -57,7 +58,7 @@ namespace GeneratorZD.Tests
         public static void Key(Keys key)
         {
             Application.DoEvents();
-            var focus = (IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetFocus", All).Invoke(null, null);
+            var focus = (IntPtr)XplatUI.GetMethod("GetFocus", All).Invoke(null, null);
             if (focus == IntPtr.Zero)
                 return;
             // As the message loop does: shortcuts and dialog keys first, then the control's own handlers.
@@ -94,8 +95,7 @@ namespace GeneratorZD.Tests
 
         static void Post(IntPtr handle, int message, int wParam, int lParam)
         {
-            var xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-            var post = xplatUI.GetMethods(All).First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
+            var post = XplatUI.GetMethods(All).First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
             post.Invoke(null, new object[] { handle, Enum.ToObject(post.GetParameters()[1].ParameterType, message), (IntPtr)wParam, (IntPtr)lParam });
         }
 

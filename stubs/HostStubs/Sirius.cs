@@ -137,20 +137,10 @@ namespace Sirius
         }
     }
 
-    /// <summary>Shows the text of the table column at ListNumber.</summary>
-    public class TextColumn : DataGridTextBoxColumn
+    /// <summary>A column of the table at ListNumber; in a read-only grid it opens no edit box.</summary>
+    public abstract class GridColumn : DataGridTextBoxColumn
     {
         public int ListNumber { get; set; }
-
-        public TextColumn(GridView grid, Font font)
-        {
-        }
-
-        protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
-        {
-            // The grid asks for its empty new row too.
-            return rowNum < source.Count ? ((DataRowView)source.List[rowNum])[ListNumber] : string.Empty;
-        }
 
         protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
         {
@@ -160,12 +150,24 @@ namespace Sirius
         }
     }
 
+    /// <summary>Shows the text of the table column at ListNumber.</summary>
+    public class TextColumn : GridColumn
+    {
+        public TextColumn(GridView grid, Font font)
+        {
+        }
+
+        protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
+        {
+            // The grid asks for its empty new row too.
+            return rowNum < source.Count ? ((DataRowView)source.List[rowNum])[ListNumber] : string.Empty;
+        }
+    }
+
     /// <summary>Marks the current row with an arrow.</summary>
-    public class ArrowColumn : DataGridTextBoxColumn
+    public class ArrowColumn : GridColumn
     {
         private readonly GridView _grid;
-
-        public int ListNumber { get; set; }
 
         public ArrowColumn(GridView grid)
         {
@@ -175,13 +177,6 @@ namespace Sirius
         protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
         {
             return rowNum == _grid.CurrentRowIndex ? "►" : string.Empty;
-        }
-
-        protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
-        {
-            // A read-only grid selects the row only; no edit box takes its keys and clicks.
-            if (!readOnly)
-                base.Edit(source, rowNum, bounds, readOnly, displayText, cellIsVisible);
         }
     }
 }

@@ -289,7 +289,7 @@ namespace GeneratorZD
             if (integratedSecurity)
                 return string.Format("Data Source={0};Initial Catalog={1};Integrated Security=SSPI;Connection Timeout=60;", dataSource, databaseName);
             else if (!string.IsNullOrEmpty(user))
-                return string.Format("Data Source={0};Initial Catalog={1};User Id={2};Password={3};Connection Timeout=60;", dataSource, databaseName, user, password);
+                return new SqlConnectionStringBuilder(string.Format("Data Source={0};Initial Catalog={1};Connection Timeout=60;", dataSource, databaseName)) { UserID = user, Password = password }.ConnectionString;
             else
                 return string.Empty;
         }
@@ -343,6 +343,8 @@ namespace GeneratorZD
 
                 byte[] resultArray = tdes.CreateEncryptor().TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
                 tdes.Clear();
+                // The key above is in the program; only the user's own data protection keeps the values secret.
+                resultArray = ProtectedData.Protect(resultArray, null, DataProtectionScope.CurrentUser);
 
                 return Convert.ToBase64String(resultArray, 0, resultArray.Length);
             }
@@ -354,6 +356,14 @@ namespace GeneratorZD
                 return cipherString;
             byte[] keyArray;
             byte[] toEncryptArray = Convert.FromBase64String(cipherString);
+            try
+            {
+                toEncryptArray = ProtectedData.Unprotect(toEncryptArray, null, DataProtectionScope.CurrentUser);
+            }
+            catch (CryptographicException)
+            {
+                // A file written before the values were protected for the user holds them as they are.
+            }
 
             if (useHashing)
             {

@@ -237,7 +237,7 @@ namespace GeneratorZD
 		
 		/// <summary>
 		/// Writes the text with gzip compression, so the output is a gzip stream despite the .zip
-		/// name the log uses. The temp file only turns the text into bytes and is not deleted here.
+		/// name the log uses. The temp file only turns the text into bytes and is deleted once read.
 		/// </summary>
 		public static void CompressStringToFile(string fileName, string value)
 		{
@@ -250,6 +250,7 @@ namespace GeneratorZD
 				bytes = new Byte[aSourceStream.Length];
 				aSourceStream.Read(bytes, 0, (int)aSourceStream.Length);
 			}
+			File.Delete(temp);
 			
 			using (FileStream aFileStream = new FileStream(fileName, FileMode.Create))
 			{

@@ -29,9 +29,10 @@ namespace GeneratorZD
         public void Wykonaj(IZestawienieComDane pZestawienieComDane)
         {
             // The host connection is cast to ADODB.Connection; ShowDialog blocks until the window
-            // closes.
+            // closes, and the window is then disposed.
             frmMain f = new frmMain((ADODB.Connection)pZestawienieComDane.Connection, pZestawienieComDane.PersonelIdentyfikator);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 

@@ -487,18 +487,21 @@ namespace GeneratorZD
 						}
 						this.TypCeny = ((num == 0) ? PriceType.Netto : PriceType.Brutto);
 						this.KontrahentId = 0;
+						num = 0;
 						if (!sqlDataReader.IsDBNull(1))
 						{
 							int.TryParse(sqlDataReader.GetString(1), out num);
 						}
 						this.KontrahentId = num;
 						this.KontrahentZK = false;
+						num = 0;
 						if (!sqlDataReader.IsDBNull(2))
 						{
 							int.TryParse(sqlDataReader.GetString(2), out num);
 						}
 						this.KontrahentZK = (num == 1);
 						this.JednMiaryNaZK = JednMiary.Zakupu;
+						num = (int)JednMiary.Zakupu;
 						if (!sqlDataReader.IsDBNull(3))
 						{
 							int.TryParse(sqlDataReader.GetString(3), out num);
@@ -518,18 +521,21 @@ namespace GeneratorZD
 						}
 						this.JednMiaryNaZK = jednMiaryNaZK;
 						this.TypTowaru = 0;
+						num = 0;
 						if (!sqlDataReader.IsDBNull(4))
 						{
 							int.TryParse(sqlDataReader.GetString(4), out num);
 						}
 						this.TypTowaru = num;
 						this.IdKategoriiZK = 0;
+						num = 0;
 						if (!sqlDataReader.IsDBNull(5))
 						{
 							int.TryParse(sqlDataReader.GetString(5), out num);
 						}
 						this.IdKategoriiZK = num;
 						this.IdFlagiZK = 0;
+						num = 0;
 						if (!sqlDataReader.IsDBNull(6))
 						{
 							int.TryParse(sqlDataReader.GetString(6), out num);
@@ -563,6 +569,7 @@ namespace GeneratorZD
 						columnDefinition.Shortcut = string.Empty;
 					}
 				}
+				registryKey.Close();
 			}
 			int num3 = 0;
 			foreach (ColumnDefinition columnDefinition2 in from x in this.DefinicjeKolumn
@@ -616,8 +623,8 @@ namespace GeneratorZD
 		public void Write(SqlConnection connection)
 		{
 			using (SqlCommand sqlCommand = connection.CreateCommand())
+			using (sqlCommand.Transaction = connection.BeginTransaction())
 			{
-				sqlCommand.Transaction = connection.BeginTransaction();
 				sqlCommand.CommandText = "SELECT CASE WHEN ISNULL(MIN(adr_Id),0) > 0 THEN -1 ELSE MIN(adr_Id)-1 END AS w_id FROM adr__Ewid";
 				int num;
 				int.TryParse(sqlCommand.ExecuteScalar().ToString(), out num);
@@ -675,6 +682,7 @@ namespace GeneratorZD
 						registryKey.SetValue(columnDefinition.Name + "Type", (columnDefinition.Type == ColumnType.String) ? "String" : "Decimal");
 					}
 				}
+				registryKey.Close();
 			}
 		}
 	}

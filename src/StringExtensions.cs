@@ -41,9 +41,9 @@ namespace GeneratorZD
 			string ret = string.Empty;
 			try
 			{
-				MD5CryptoServiceProvider x = new MD5CryptoServiceProvider();
 				byte[] bs = System.Text.Encoding.UTF8.GetBytes(text);
-				bs = x.ComputeHash(bs);
+				using (MD5CryptoServiceProvider x = new MD5CryptoServiceProvider())
+					bs = x.ComputeHash(bs);
 				System.Text.StringBuilder s = new System.Text.StringBuilder();
 				foreach (byte b in bs)
 				{

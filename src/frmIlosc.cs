@@ -132,10 +132,9 @@ namespace GeneratorZD
         private void CmdOKClick(object sender, EventArgs e)
         {
             double tmp;
-            // If the text does not parse under the current culture, tmp is 0 and Ilosc becomes 0,
-            // not the starting value.
-            double.TryParse(txtIlosc.Text, out tmp);
-            Ilosc = tmp;
+            // If the text does not parse under the current culture, Ilosc keeps the starting value.
+            if (double.TryParse(txtIlosc.Text, out tmp))
+                Ilosc = tmp;
             DialogResult = DialogResult.OK;
             Close();
         }

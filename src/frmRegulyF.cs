@@ -101,6 +101,7 @@ namespace GeneratorZD
 					if (int.TryParse((Reg.GetValue("Height", 350)).ToString(), out x))
 						Height = x;
 				}
+				Reg.Close();
 			}
 			catch (Exception exp)
 			{
@@ -347,6 +348,7 @@ namespace GeneratorZD
 			// overrides this.
 			myWidth = (int)(Font.GetHeight() * 1.25) * gv.RowLines;
 			int.TryParse(path.GetValue("RowHeight", myWidth).ToString(), out myWidth);
+			path.Close();
 			gv.RowHeight = myWidth;
 
 			// The designer-supplied style is removed so that only the style built here applies.
@@ -463,6 +465,7 @@ namespace GeneratorZD
 				}
 			}
 			Reg.SetValue("RowHeight", myResultGrid.RowHeight);
+			Reg.Close();
 		}
 
 		#region Windows Form Designer generated code     

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -44,6 +47,21 @@ namespace GeneratorZD.Tests
             Assert.Equal("Start", settings.DatabaseSGT);
             Assert.Equal("Szef", settings.LoginSGT);
             Assert.True(settings.IsDatabaseSGT());
+            Assert.DoesNotContain(UnderTheProgramsKey("sa"), File.ReadAllText(Path.Combine(TestEnv.DataPath, "config.tcf"), Encoding.ASCII));
+        }
+
+        /// <summary>The text as the key that the program carries alone would keep it in the settings file.</summary>
+        static string UnderTheProgramsKey(string text)
+        {
+            var key = (string)typeof(ConnectionsSettings).GetField("_key", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new ConnectionsSettings());
+            using (var md5 = MD5.Create())
+            using (var tdes = TripleDES.Create())
+            {
+                tdes.Key = md5.ComputeHash(Encoding.UTF8.GetBytes(key));
+                tdes.Mode = CipherMode.ECB;
+                var bytes = Encoding.UTF8.GetBytes(text);
+                return Convert.ToBase64String(tdes.CreateEncryptor().TransformFinalBlock(bytes, 0, bytes.Length));
+            }
         }
 
         static ComboItem Item(CheckedListBox list, string title)

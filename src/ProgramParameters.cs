@@ -45,10 +45,10 @@ namespace GeneratorZD
 		public List<ColumnDefinition> GetDefaultColumns(SqlConnection connection)
 		{
 			List<ColumnDefinition> list = new List<ColumnDefinition>();
-			int num = 0;
+			int lp = 0;
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "a",
 				Name = "Rodzaj",
 				Title = "Rodzaj",
@@ -59,7 +59,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "b",
 				Name = "Symbol",
 				Title = "Symbol",
@@ -70,7 +70,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "c",
 				Name = "Nazwa",
 				Title = "Nazwa",
@@ -81,7 +81,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "d",
 				Name = "Uwagi",
 				Title = "Uwagi",
@@ -92,7 +92,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "e",
 				Name = "Grupa",
 				Title = "Grupa",
@@ -103,7 +103,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "f",
 				Name = "PKWiU",
 				Title = "PKWiU",
@@ -114,7 +114,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "g",
 				Name = "StawkaVAT",
 				Title = "Stawka VAT",
@@ -125,7 +125,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "h",
 				Name = "Jm",
 				Title = "Jm",
@@ -136,7 +136,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "i",
 				Name = "PodstawowyDostawca",
 				Title = "Podstawowy dostawca",
@@ -147,7 +147,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "j",
 				Name = "StanMinimalny",
 				Title = "Stan minimalny",
@@ -159,7 +159,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "k",
 				Name = "AktualnyStan",
 				Title = "Stan aktualny",
@@ -171,7 +171,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "l",
 				Name = "Rezerwa",
 				Title = "Rezerwacja",
@@ -183,7 +183,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "m",
 				Name = "Dostepne",
 				Title = "Dostępne",
@@ -195,7 +195,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "n",
 				Name = "IloscZamowiona",
 				Title = "Ilość zamówiona",
@@ -207,7 +207,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "o",
 				Name = "ZamowieniaKlientow",
 				Title = "Zamówienia klientów",
@@ -218,7 +218,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "p",
 				Name = "KupnoWartosc",
 				Title = "Wartość zakupów",
@@ -230,7 +230,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "q",
 				Name = "SprzedazWartosc",
 				Title = "Wartość sprzedaży",
@@ -242,7 +242,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "r",
 				Name = "KupnoIlosc",
 				Title = "Ilość zakupiona",
@@ -254,7 +254,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "s",
 				Name = "SprzedazIlosc",
 				Title = "Ilość sprzedana",
@@ -266,7 +266,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "t",
 				Name = "WczesniejZamowione",
 				Title = "Ilość wcześniej zamówiona",
@@ -278,7 +278,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "u",
 				Name = "RezerwacjaZK",
 				Title = "Rezerwacja ZK",
@@ -301,7 +301,7 @@ namespace GeneratorZD
 							{
 								list.Add(new ColumnDefinition
 								{
-									Lp = --num,
+									Lp = --lp,
 									Id = string.Format("v{0}", i + 1),
 									Name = sqlDataReader.GetName(i),
 									Title = sqlDataReader.GetString(i),
@@ -322,21 +322,18 @@ namespace GeneratorZD
 				{
 					while (sqlDataReader.Read())
 					{
-						string @string = sqlDataReader.GetString(0);
+						string fieldName = sqlDataReader.GetString(0);
 						list.Add(new ColumnDefinition
 						{
-							Lp = --num,
-							Id = ((sqlDataReader.GetInt32(2) == 2) ? "x" : "y") + @string.Substring(@string.Length - 2),
-							Name = @string,
+							Lp = --lp,
+							Id = ((sqlDataReader.GetInt32(2) == 2) ? "x" : "y") + fieldName.Substring(fieldName.Length - 2),
+							Name = fieldName,
 							Title = sqlDataReader.GetString(1),
-							DbName = @string,
+							DbName = fieldName,
 							Visible = false,
 							Type = ((sqlDataReader.GetInt32(2) == 2) ? ColumnType.Int : ColumnType.Money),
 							Width = 50,
-							Shortcut = ((sqlDataReader.GetInt32(2) == 2) ? "PL" : "PK") + @string.Substring(@string.Length - 2).TrimStart(new char[]
-							{
-								'0'
-							})
+							Shortcut = ((sqlDataReader.GetInt32(2) == 2) ? "PL" : "PK") + fieldName.Substring(fieldName.Length - 2).TrimStart('0')
 						});
 					}
 					sqlDataReader.Close();
@@ -347,14 +344,14 @@ namespace GeneratorZD
 				{
 					while (sqlDataReader.Read())
 					{
-						string string2 = sqlDataReader.GetString(0);
+						string fieldName = sqlDataReader.GetString(0);
 						list.Add(new ColumnDefinition
 						{
-							Lp = --num,
-							Id = "z" + string2.Substring(string2.Length - 2),
-							Name = string2,
+							Lp = --lp,
+							Id = "z" + fieldName.Substring(fieldName.Length - 2),
+							Name = fieldName,
 							Title = sqlDataReader.GetString(1),
-							DbName = string2,
+							DbName = fieldName,
 							Visible = false,
 							Type = ColumnType.String,
 							Width = 50
@@ -365,7 +362,7 @@ namespace GeneratorZD
 			}
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "A",
 				Name = "w_Ilosc",
 				Title = "Ilość do zamówienia",
@@ -378,7 +375,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "B",
 				Name = "w_Image",
 				Title = "Zdjęcie",
@@ -389,7 +386,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "C",
 				Name = "SymbolUDostawcy",
 				Title = "Symbol u dostawcy",
@@ -400,7 +397,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "D",
 				Name = "MasaBrutto",
 				Title = "Masa brutto",
@@ -411,7 +408,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "E",
 				Name = "MasaNetto",
 				Title = "Masa netto",
@@ -422,7 +419,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "F",
 				Name = "Opis",
 				Title = "Opis",
@@ -433,7 +430,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "R0",
 				Name = "Ruch0",
 				Title = "Ruch na dziś",
@@ -445,7 +442,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "R7",
 				Name = "Ruch7",
 				Title = "Ruch z ostatnich 7 dni",
@@ -457,7 +454,7 @@ namespace GeneratorZD
 			});
 			list.Add(new ColumnDefinition
 			{
-				Lp = --num,
+				Lp = --lp,
 				Id = "R14",
 				Name = "Ruch14",
 				Title = "Ruch z ostatnich 14 dni",
@@ -480,34 +477,34 @@ namespace GeneratorZD
 				{
 					if (sqlDataReader.Read())
 					{
-						int num = 1;
+						int value = 1;
 						if (!sqlDataReader.IsDBNull(0))
 						{
-							int.TryParse(sqlDataReader.GetString(0), out num);
+							int.TryParse(sqlDataReader.GetString(0), out value);
 						}
-						this.TypCeny = ((num == 0) ? PriceType.Netto : PriceType.Brutto);
+						this.TypCeny = ((value == 0) ? PriceType.Netto : PriceType.Brutto);
 						this.KontrahentId = 0;
-						num = 0;
+						value = 0;
 						if (!sqlDataReader.IsDBNull(1))
 						{
-							int.TryParse(sqlDataReader.GetString(1), out num);
+							int.TryParse(sqlDataReader.GetString(1), out value);
 						}
-						this.KontrahentId = num;
+						this.KontrahentId = value;
 						this.KontrahentZK = false;
-						num = 0;
+						value = 0;
 						if (!sqlDataReader.IsDBNull(2))
 						{
-							int.TryParse(sqlDataReader.GetString(2), out num);
+							int.TryParse(sqlDataReader.GetString(2), out value);
 						}
-						this.KontrahentZK = (num == 1);
+						this.KontrahentZK = (value == 1);
 						this.JednMiaryNaZK = JednMiary.Zakupu;
-						num = (int)JednMiary.Zakupu;
+						value = (int)JednMiary.Zakupu;
 						if (!sqlDataReader.IsDBNull(3))
 						{
-							int.TryParse(sqlDataReader.GetString(3), out num);
+							int.TryParse(sqlDataReader.GetString(3), out value);
 						}
 						JednMiary jednMiaryNaZK;
-						switch (num)
+						switch (value)
 						{
 						case 1:
 							jednMiaryNaZK = JednMiary.Sprzedazy;
@@ -521,48 +518,48 @@ namespace GeneratorZD
 						}
 						this.JednMiaryNaZK = jednMiaryNaZK;
 						this.TypTowaru = 0;
-						num = 0;
+						value = 0;
 						if (!sqlDataReader.IsDBNull(4))
 						{
-							int.TryParse(sqlDataReader.GetString(4), out num);
+							int.TryParse(sqlDataReader.GetString(4), out value);
 						}
-						this.TypTowaru = num;
+						this.TypTowaru = value;
 						this.IdKategoriiZK = 0;
-						num = 0;
+						value = 0;
 						if (!sqlDataReader.IsDBNull(5))
 						{
-							int.TryParse(sqlDataReader.GetString(5), out num);
+							int.TryParse(sqlDataReader.GetString(5), out value);
 						}
-						this.IdKategoriiZK = num;
+						this.IdKategoriiZK = value;
 						this.IdFlagiZK = 0;
-						num = 0;
+						value = 0;
 						if (!sqlDataReader.IsDBNull(6))
 						{
-							int.TryParse(sqlDataReader.GetString(6), out num);
+							int.TryParse(sqlDataReader.GetString(6), out value);
 						}
-						this.IdFlagiZK = num;
+						this.IdFlagiZK = value;
 					}
 					sqlDataReader.Close();
 				}
 			}
 			this.DefinicjeKolumn.Clear();
 			List<ColumnDefinition> defaultColumns = this.GetDefaultColumns(connection);
-			this.DefinicjeKolumn.AddRange(defaultColumns.ToList<ColumnDefinition>());
-			string text = DataInterface.AppRegistryPath + "\\Parametry";
-			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(text, true);
+			this.DefinicjeKolumn.AddRange(defaultColumns);
+			string keyName = DataInterface.AppRegistryPath + "\\Parametry";
+			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(keyName, true);
 			if (registryKey == null)
 			{
-				registryKey = Registry.CurrentUser.CreateSubKey(text);
+				registryKey = Registry.CurrentUser.CreateSubKey(keyName);
 			}
 			if (registryKey != null)
 			{
 				foreach (ColumnDefinition columnDefinition in this.DefinicjeKolumn)
 				{
-					int num2 = 0;
-					int.TryParse(registryKey.GetValue(columnDefinition.Name, columnDefinition.Visible ? 1 : 0).ToString(), out num2);
-					columnDefinition.Visible = (num2 != 0);
-					int.TryParse(registryKey.GetValue(columnDefinition.Name + "Lp", columnDefinition.Lp).ToString(), out num2);
-					columnDefinition.Lp = num2;
+					int value = 0;
+					int.TryParse(registryKey.GetValue(columnDefinition.Name, columnDefinition.Visible ? 1 : 0).ToString(), out value);
+					columnDefinition.Visible = (value != 0);
+					int.TryParse(registryKey.GetValue(columnDefinition.Name + "Lp", columnDefinition.Lp).ToString(), out value);
+					columnDefinition.Lp = value;
 					if (columnDefinition.Id[0] == 'v' && registryKey.GetValue(columnDefinition.Name + "Type", "Decimal").ToString() == "String")
 					{
 						columnDefinition.Type = ColumnType.String;
@@ -571,32 +568,32 @@ namespace GeneratorZD
 				}
 				registryKey.Close();
 			}
-			int num3 = 0;
-			foreach (ColumnDefinition columnDefinition2 in from x in this.DefinicjeKolumn
+			int lp = 0;
+			foreach (ColumnDefinition columnDefinition in from x in this.DefinicjeKolumn
 			where x.Lp > 0
 			orderby x.Lp
 			select x)
 			{
-				columnDefinition2.Lp = ++num3;
+				columnDefinition.Lp = ++lp;
 			}
-			foreach (ColumnDefinition columnDefinition2 in from x in this.DefinicjeKolumn
+			foreach (ColumnDefinition columnDefinition in from x in this.DefinicjeKolumn
 			where x.Lp <= 0
 			orderby x.Lp descending
 			select x)
 			{
-				columnDefinition2.Lp = ++num3;
+				columnDefinition.Lp = ++lp;
 			}
 			this.DefinicjeKolumn = (from x in this.DefinicjeKolumn
 			orderby x.Lp
-			select x).ToList<ColumnDefinition>();
+			select x).ToList();
 			this.ExportDefinitions.Clear();
-			using (SqlCommand sqlCommand2 = connection.CreateCommand())
+			using (SqlCommand sqlCommand = connection.CreateCommand())
 			{
-				sqlCommand2.CommandText = "SELECT adr_Id, adr_Nazwa, adr_Kod, adr_Skrytka, adr_NazwaPelna FROM adr__Ewid";
-				sqlCommand2.CommandText = sqlCommand2.CommandText + " WHERE (adr_Symbol LIKE @Symbol)";
-				sqlCommand2.CommandText += " ORDER BY adr_Id DESC";
-				sqlCommand2.Parameters.AddWithValue("@Symbol", DataInterface.ExportDefinitionId);
-				using (SqlDataReader sqlDataReader = sqlCommand2.ExecuteReader())
+				sqlCommand.CommandText = "SELECT adr_Id, adr_Nazwa, adr_Kod, adr_Skrytka, adr_NazwaPelna FROM adr__Ewid";
+				sqlCommand.CommandText += " WHERE (adr_Symbol LIKE @Symbol)";
+				sqlCommand.CommandText += " ORDER BY adr_Id DESC";
+				sqlCommand.Parameters.AddWithValue("@Symbol", DataInterface.ExportDefinitionId);
+				using (SqlDataReader sqlDataReader = sqlCommand.ExecuteReader())
 				{
 					while (sqlDataReader.Read())
 					{
@@ -606,13 +603,10 @@ namespace GeneratorZD
 							Name = sqlDataReader.GetString(1),
 							ExportType = (ExportTypeEnum)Convert.ToInt32(sqlDataReader.GetString(2)),
 							VisibleHeaders = (sqlDataReader.GetString(3) != "0"),
-							Columns = (from x in sqlDataReader.GetString(4).Split(new char[]
-							{
-								','
-							})
-							select defaultColumns.FirstOrDefault((ColumnDefinition y) => y.Id == x) into x
+							Columns = (from x in sqlDataReader.GetString(4).Split(',')
+							select defaultColumns.FirstOrDefault(y => y.Id == x) into x
 							where x != null
-							select x).ToList<ColumnDefinition>()
+							select x).ToList()
 						});
 					}
 					sqlDataReader.Close();
@@ -626,8 +620,8 @@ namespace GeneratorZD
 			using (sqlCommand.Transaction = connection.BeginTransaction())
 			{
 				sqlCommand.CommandText = "SELECT CASE WHEN ISNULL(MIN(adr_Id),0) > 0 THEN -1 ELSE MIN(adr_Id)-1 END AS w_id FROM adr__Ewid";
-				int num;
-				int.TryParse(sqlCommand.ExecuteScalar().ToString(), out num);
+				int newId;
+				int.TryParse(sqlCommand.ExecuteScalar().ToString(), out newId);
 				sqlCommand.CommandText = "IF EXISTS(SELECT * FROM adr__Ewid WHERE adr_Symbol = @Symbol)";
 				sqlCommand.CommandText += " UPDATE adr__Ewid SET adr_Telefon = @TypCeny, adr_Faks = @KontrahentId, adr_Kod = @KontrahentZK,";
 				sqlCommand.CommandText += " adr_Skrytka = @JednSprzedazy, adr_NrDomu = @TypTowaru, adr_NrLokalu = @IdKategoriiZK, adr_Poczta = @IdFlagiZK WHERE (adr_Symbol = @Symbol)";
@@ -636,7 +630,7 @@ namespace GeneratorZD
 				sqlCommand.CommandText += " VALUES(@NewId,@NewId,@NewId,@TypCeny,@KontrahentId,@KontrahentZK,@JednSprzedazy,@TypTowaru,@IdKategoriiZK,@IdFlagiZK,@Symbol)";
 				sqlCommand.Parameters.Clear();
 				sqlCommand.Parameters.AddWithValue("@Symbol", DataInterface.AppId);
-				sqlCommand.Parameters.AddWithValue("@NewId", num--);
+				sqlCommand.Parameters.AddWithValue("@NewId", newId--);
 				sqlCommand.Parameters.AddWithValue("@TypCeny", ((int)this.TypCeny).ToString());
 				sqlCommand.Parameters.AddWithValue("@KontrahentId", this.KontrahentId.ToString());
 				sqlCommand.Parameters.AddWithValue("@KontrahentZK", this.KontrahentZK ? "1" : "0");
@@ -655,7 +649,7 @@ namespace GeneratorZD
 					sqlCommand.CommandText += " VALUES(@NewId,@NewId,@NewId,@Name,@ExportType,@VisibleHeaders,@Columns,@Symbol)";
 					sqlCommand.Parameters.Clear();
 					sqlCommand.Parameters.AddWithValue("@Symbol", DataInterface.ExportDefinitionId);
-					sqlCommand.Parameters.AddWithValue("@NewId", num--);
+					sqlCommand.Parameters.AddWithValue("@NewId", newId--);
 					sqlCommand.Parameters.AddWithValue("@Name", exportDefinition.Name);
 					sqlCommand.Parameters.AddWithValue("@ExportType", ((int)exportDefinition.ExportType).ToString());
 					sqlCommand.Parameters.AddWithValue("@VisibleHeaders", exportDefinition.VisibleHeaders ? "1" : "0");
@@ -665,11 +659,11 @@ namespace GeneratorZD
 				}
 				sqlCommand.Transaction.Commit();
 			}
-			string text = DataInterface.AppRegistryPath + "\\Parametry";
-			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(text, true);
+			string keyName = DataInterface.AppRegistryPath + "\\Parametry";
+			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(keyName, true);
 			if (registryKey == null)
 			{
-				registryKey = Registry.CurrentUser.CreateSubKey(text);
+				registryKey = Registry.CurrentUser.CreateSubKey(keyName);
 			}
 			if (registryKey != null)
 			{

@@ -42,7 +42,7 @@ namespace GeneratorZD
         protected ConnectionsSettings(SerializationInfo info, StreamingContext ctxt)
         {
             DataSourceSGT = Decrypt(TryGetString(info, "DataSourceSGT"), true);
-            IntegratedSecuritySGT = Decrypt(TryGetString(info, "IntegratedSecuritySGT"), true) == bool.TrueString ? true : false;
+            IntegratedSecuritySGT = Decrypt(TryGetString(info, "IntegratedSecuritySGT"), true) == bool.TrueString;
             UserSGT = Decrypt(TryGetString(info, "UserSGT"), true);
             PasswordSGT = Decrypt(TryGetString(info, "PasswordSGT"), true);
             DatabaseSGT = Decrypt(TryGetString(info, "DatabaseSGT"), true);
@@ -189,7 +189,7 @@ namespace GeneratorZD
             return result;
         }
 
-        public List<string> GetDabasesSGT()
+        public List<string> GetDatabasesSGT()
         {
             List<string> result = new List<string>();
 
@@ -210,7 +210,7 @@ namespace GeneratorZD
                             {
                                 comm.CommandText = command;
                                 comm.ExecuteNonQuery();
-                                result.Add((dbName));
+                                result.Add(dbName);
                             }
                             catch (Exception ex)
                             {
@@ -402,16 +402,16 @@ namespace GeneratorZD
 
         private string TryGetString(SerializationInfo info, string token)
         {
-            var connString = string.Empty;
+            var value = string.Empty;
             try
             {
-                connString = info.GetString(token);
+                value = info.GetString(token);
             }
             catch (Exception ex)
             {
 
             }
-            return connString;
+            return value;
         }
 
         private sealed class SettingsBinder : SerializationBinder

@@ -65,9 +65,9 @@ namespace GeneratorZD
 		/// dots, every shortcut is replaced by the number 1.1. Empty input or any parser error
 		/// returns false.
 		/// </summary>
-		public static bool TestExpr (string expresion, IList<string> shortcuts)
+		public static bool TestExpr (string expression, IList<string> shortcuts)
 		{
-			string t = expresion.ToUpper().Trim().Replace(',', '.');
+			string t = expression.ToUpper().Trim().Replace(',', '.');
 
 			if (string.IsNullOrEmpty(t))
 				return false;
@@ -221,7 +221,7 @@ namespace GeneratorZD
 			finally
 			{
 				if (fil != null)
-					((IDisposable)fil).Dispose();
+					fil.Dispose();
 			}
 		}
 		#endregion LOG

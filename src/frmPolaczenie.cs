@@ -51,7 +51,7 @@ namespace GeneratorZD
             Cursor = Cursors.WaitCursor;
             string text = cmbBaza.Text;
             cmbBaza.Items.Clear();
-            foreach (string database in _settings.GetDabasesSGT())
+            foreach (string database in _settings.GetDatabasesSGT())
                 cmbBaza.Items.Add(database);
             cmbBaza.Text = text;
             Cursor = Cursors.Default;

@@ -316,10 +316,10 @@ namespace GeneratorZD
 			var myDgs = new DataGridTableStyle();
 
 			gv.RegisterPrefsPath = DataInterface.AppRegistryPath + "\\RegulyFiltrujace";
-			var path = Registry.CurrentUser.OpenSubKey(gv.RegisterPrefsPath);
+			var key = Registry.CurrentUser.OpenSubKey(gv.RegisterPrefsPath);
 
-			if (path == null)
-				path = Registry.CurrentUser.CreateSubKey(gv.RegisterPrefsPath);
+			if (key == null)
+				key = Registry.CurrentUser.CreateSubKey(gv.RegisterPrefsPath);
 
 			DataGridColumnStyle column = new ArrowColumn(gv)
 			{
@@ -339,7 +339,7 @@ namespace GeneratorZD
 			int myWidth = 400;
 			// Width is stored under the header text ("Nazwa"), so renaming the header loses the
 			// saved width. If parsing fails, TryParse leaves 0.
-			int.TryParse(path.GetValue(column.HeaderText, myWidth).ToString(), out myWidth);
+			int.TryParse(key.GetValue(column.HeaderText, myWidth).ToString(), out myWidth);
 			column.Width = myWidth;
 			myDgs.GridColumnStyles.Add(column);
 
@@ -347,8 +347,8 @@ namespace GeneratorZD
 			// Example: a 13-unit font with RowLines 1 gives 16. A stored "RowHeight" value
 			// overrides this.
 			myWidth = (int)(Font.GetHeight() * 1.25) * gv.RowLines;
-			int.TryParse(path.GetValue("RowHeight", myWidth).ToString(), out myWidth);
-			path.Close();
+			int.TryParse(key.GetValue("RowHeight", myWidth).ToString(), out myWidth);
+			key.Close();
 			gv.RowHeight = myWidth;
 
 			// The designer-supplied style is removed so that only the style built here applies.

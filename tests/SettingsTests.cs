@@ -25,7 +25,7 @@ namespace GeneratorZD.Tests
             zleHaslo.PasswordSGT = "zle";
             Assert.False(zleHaslo.ConnectionTestSGT());
 
-            var databases = firma.GetDabasesSGT();
+            var databases = firma.GetDatabasesSGT();
             Assert.Contains("Firma", databases);
             Assert.DoesNotContain("Inna", databases);
             Assert.DoesNotContain("master", databases);

@@ -82,10 +82,10 @@ namespace GeneratorZD
 			try
 			{
 				Evaluator eval = new Evaluator(eParserSyntax.cSharp ,false );
-				Eval3.Node node3 = eval.Parse(t);
+				Eval3.Node node = eval.Parse(t);
 				// Reading value forces evaluation, so errors at evaluation time are caught as well
 				// as syntax errors.
-				string _s = node3.value.ToString();
+				node.value.ToString();
 			}
 			catch
 			{

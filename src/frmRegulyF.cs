@@ -454,9 +454,9 @@ namespace GeneratorZD
 			if (WindowState != FormWindowState.Minimized)
 			{
 				Reg.SetValue("State", (int)WindowState);
-				// Bounds are stored only in the Normal state (0). Maximized keeps the previously
+				// Bounds are stored only in the Normal state. Maximized keeps the previously
 				// saved restore bounds.
-				if ((int)WindowState == 0)
+				if (WindowState == FormWindowState.Normal)
 				{
 					Reg.SetValue("X", Left);
 					Reg.SetValue("Y", Top);
